@@ -1,0 +1,8 @@
+namespace UnityStandardAssets.Vehicles.Car
+{
+    internal enum SpeedType
+    {
+        MPH,
+        KPH
+    }
+}
