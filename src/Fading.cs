@@ -34,6 +34,6 @@ public class Fading : MonoBehaviour
 	
 	void OnLevelWasLoaded()
 	{
-		comenzarFade (1);
+		comenzarFade (-1);
 	}
 }

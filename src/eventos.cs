@@ -74,7 +74,7 @@ public class eventos : MonoBehaviour {
 			camaraObjetoDormir.GetComponent<Animation>().Play(fadeIn);
 			camara.SetActive(false);
 			jugador.GetComponent<controlador>().enabled = false;
-			jugador.GetComponent<moverCamara>().enabled = false;
+			jugador.GetComponent<MouseLook>().enabled = false;
 			objetoDormir.SetActive(true);
 
 		yield return new WaitForSeconds(5); 
@@ -86,7 +86,7 @@ public class eventos : MonoBehaviour {
 			objetoDormir.SetActive(false);
 			camara.SetActive(true);
 			jugador.GetComponent<controlador>().enabled = true;
-			jugador.GetComponent<moverCamara>().enabled = true;
+			jugador.GetComponent<MouseLook>().enabled = true;
 			if(tiempoHorasDormir <= RelojPrincipal.GetComponent<Reloj>().horas){
 				jugador.GetComponent<jugador>().sueno = jugador.GetComponent<jugador>().sueno + tiempoHorasDormir * 4; 
 			}

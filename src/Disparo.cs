@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//arma del jugador
+public class Disparo : MonoBehaviour {
+	public int cantidadCartuchos;
+}

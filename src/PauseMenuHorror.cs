@@ -1,0 +1,5 @@
+using UnityEngine;
+
+//menu de pausa
+public class PauseMenuHorror : MonoBehaviour {
+}

@@ -1,0 +1,7 @@
+using UnityEngine;
+
+//reloj principal del juego
+public class Reloj : MonoBehaviour {
+	public int horas;
+	public int minutos;
+}

@@ -1,0 +1,6 @@
+using UnityEngine;
+
+//controlador del jugador
+public class controlador : MonoBehaviour {
+	public float velocidadCaminar;
+}
