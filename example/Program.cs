@@ -121,18 +121,14 @@ var momentos = new List<(float t, string que, Action accion)>
 	(2, "C: tercera persona", () => Input.Press(KeyCode.C)),
 	(4, "C: primera persona", () => Input.Press(KeyCode.C)),
 	(5, "caja de municion + E", () => { caja.SendMessage("OnTriggerEnter", colJugador); Input.Press(KeyCode.E); }),
-	(6, "sale de la caja", () => caja.SendMessage("OnTriggerExit", colJugador)),
-	(8, "entra en la trampa", () => trampa.SendMessage("OnTriggerEnter", colJugador)),
+	(8, "sale de la caja, trampa", () => { caja.SendMessage("OnTriggerExit", colJugador); trampa.SendMessage("OnTriggerEnter", colJugador); }),
 	(12, "comida + E", () => { comida.gameObject.SendMessage("OnTriggerEnter", colJugador); Input.Press(KeyCode.E); }),
-	(16, "sale de la comida", () => comida.gameObject.SendMessage("OnTriggerExit", colJugador)),
-	(20, "cama + E", () => { cama.gameObject.SendMessage("OnTriggerEnter", colJugador); Input.Press(KeyCode.E); }),
+	(20, "sale de la comida, cama + E", () => { comida.gameObject.SendMessage("OnTriggerExit", colJugador); cama.gameObject.SendMessage("OnTriggerEnter", colJugador); Input.Press(KeyCode.E); }),
 	(21, "selector", null),
 	(22, "clic en el selector", () => boton.SendMessage("OnMouseDown")),
-	(23, "sale de la cama", () => cama.gameObject.SendMessage("OnTriggerExit", colJugador)),
-	(25, "entra en el enemigo", () => { contacto = true; GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerEnter", colJugador); }),
+	(25, "sale de la cama, enemigo", () => { cama.gameObject.SendMessage("OnTriggerExit", colJugador); contacto = true; GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerEnter", colJugador); }),
 	(35, "sale del enemigo", () => { contacto = false; GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerExit", colJugador); }),
-	(36, "raton", () => { Input.SetAxis("Mouse X", 1); Input.SetAxis("Mouse Y", 1); }),
-	(37, "raton quieto", () => { Input.SetAxis("Mouse X", 0); Input.SetAxis("Mouse Y", 0); }),
+	(36, "mueve el raton", () => { Input.SetAxis("Mouse X", 0.1f); Input.SetAxis("Mouse Y", 0.1f); }),
 	(40, "fade hacia fuera", () => fade.comenzarFade(1)),
 	(42, "nivel cargado", () => fade.gameObject.SendMessage("OnLevelWasLoaded", 1)),
 };
@@ -150,7 +146,7 @@ for (int cuadro = 0; cuadro <= 3000; cuadro++)
 		continue;
 	var e = GameObject.FindGameObjectWithTag("Enemigo");
 	var r = GameObject.FindGameObjectWithTag("Cohete");
-	Console.WriteLine($"{Time.time,4:F0}s {m.que,-22}| reloj {reloj.horas:00}:{reloj.minutos:00}"
+	Console.WriteLine($"{Time.time,4:F0}s {m.que,-28}| reloj {reloj.horas:00}:{reloj.minutos:00}"
 		+ (selector.active ? $" selector {Texto(dormir.ObjHora)}:{Texto(dormir.ObjMinutos)}" : "")
 		+ $" | hambre {Texto(j.valorHambre)} sueño {Texto(j.valorSueno)} sed {Texto(j.valorSed)} paso {control.velocidadCaminar} cabeza {cabeza.velocidad}"
 		+ $" | vida {vida.cantidadVida} cartuchos {disparo.cantidadCartuchos} municion {(municion.active ? "si" : "no")}"
