@@ -13,7 +13,7 @@ namespace UnityEngine
 
 		public static float Distance(Vector3 a, Vector3 b) => MathF.Sqrt((a.x - b.x) * (a.x - b.x) + (a.y - b.y) * (a.y - b.y) + (a.z - b.z) * (a.z - b.z));
 
-		public override string ToString() => $"({x:F1}, {y:F1}, {z:F1})";
+		public override string ToString() => FormattableString.Invariant($"({x:F1}, {y:F1}, {z:F1})");
 	}
 
 	// Aqui una rotacion se guarda como sus angulos de Euler.
