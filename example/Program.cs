@@ -114,7 +114,7 @@ var fade = Objeto("Fade").AddComponent<Fading>();
 fade.textura = new Texture2D();
 
 // lo que el jugador provoca, y cuando
-bool contacto = false;
+GameObject contacto = null; // el enemigo en cuyo trigger esta el jugador
 var momentos = new List<(float t, string que, Action accion)>
 {
 	(0, "inicio", null),
@@ -126,8 +126,8 @@ var momentos = new List<(float t, string que, Action accion)>
 	(20, "sale de la comida, cama + E", () => { comida.gameObject.SendMessage("OnTriggerExit", colJugador); cama.gameObject.SendMessage("OnTriggerEnter", colJugador); Input.Press(KeyCode.E); }),
 	(21, "selector", null),
 	(22, "clic en el selector", () => boton.SendMessage("OnMouseDown")),
-	(25, "sale de la cama, enemigo", () => { cama.gameObject.SendMessage("OnTriggerExit", colJugador); contacto = true; GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerEnter", colJugador); }),
-	(35, "sale del enemigo", () => { contacto = false; GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerExit", colJugador); }),
+	(25, "sale de la cama, enemigo", () => { cama.gameObject.SendMessage("OnTriggerExit", colJugador); contacto = GameObject.FindGameObjectWithTag("Enemigo"); contacto.SendMessage("OnTriggerEnter", colJugador); }),
+	(35, "sale del enemigo", () => { contacto.SendMessage("OnTriggerExit", colJugador); contacto = null; }),
 	(36, "mueve el raton", () => { Input.SetAxis("Mouse X", 0.1f); Input.SetAxis("Mouse Y", 0.1f); }),
 	(40, "fade hacia fuera", () => fade.comenzarFade(1)),
 	(42, "nivel cargado", () => fade.gameObject.SendMessage("OnLevelWasLoaded", 1)),
@@ -139,8 +139,7 @@ for (int cuadro = 0; cuadro <= 3000; cuadro++)
 {
 	var m = momentos.Find(x => Math.Abs(x.t - cuadro * 0.02f) < 0.01f);
 	m.accion?.Invoke();
-	if (contacto)
-		GameObject.FindGameObjectWithTag("Enemigo").SendMessage("OnTriggerStay", colJugador);
+	contacto?.SendMessage("OnTriggerStay", colJugador);
 	Host.Frame(0.02f);
 	if (m.que == null)
 		continue;
