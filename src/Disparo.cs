@@ -2,5 +2,5 @@ using UnityEngine;
 
 //arma del jugador
 public class Disparo : MonoBehaviour {
-	public int cantidadCartuchos;
+	public float cantidadCartuchos;
 }

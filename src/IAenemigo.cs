@@ -25,6 +25,7 @@ public class IAenemigo : MonoBehaviour {
 	
 	//atacar
 	public bool atacar = true;
+	public bool dentro; //el jugador esta en la zona de ataque
 	
 	/// <summary>
 	/// Both lookups need an object tagged Player to exist when this starts, or they throw.
@@ -62,12 +63,12 @@ public class IAenemigo : MonoBehaviour {
 	
 	void OnTriggerEnter (Collider collider) {
 		//Empieza a hacer daño el enemigo al estar dentro de la zona de ataque
-		atacar = true;
+		dentro = true;
 	}
 	
 	void OnTriggerExit (Collider collider) {
 		//Para de hacer daño el enemigo al salir de la zona de ataque
-		atacar = false;
+		dentro = false;
 	}
 	
 	void OnTriggerStay (Collider collider) {
@@ -84,7 +85,7 @@ public class IAenemigo : MonoBehaviour {
 		// The int overload excludes the maximum, so the wait is 2, 3 or 4 seconds and the damage
 		// is 1 to 9.
 		yield return new WaitForSeconds(Random.Range(2,5));
-		playerBruh.GetComponent<vidaJugador>().cantidadVida -= Random.Range(1,10);
+		if(dentro) playerBruh.GetComponent<vidaJugador>().cantidadVida -= Random.Range(1,10);
 		atacar = true;
 	}
 }

@@ -28,6 +28,7 @@ public class jugador : MonoBehaviour {
 		public GameObject player;
 		public movimientoCabeza cabeza;
 		public PauseMenuHorror pausa;
+		int suenoAnterior = int.MaxValue; //sueño del frame anterior, para ver que umbral se cruza
 
 
 	void Update () {
@@ -48,25 +49,25 @@ public class jugador : MonoBehaviour {
 		
 		//condiciones del sueño 
 
-		if(sueno == 50){
+		if(sueno <= 50 && sueno > 40 && suenoAnterior > 50){
 			efectos.GetComponent<Animation>().Play(AnimacionSueño[0]);
 			player.GetComponent<controlador>().velocidadCaminar = player.GetComponent<controlador>().velocidadCaminar - 25000;
 			cabeza.velocidad = 0.9F;
 			sueno = sueno - 1;
 		}
-		if(sueno == 40){
+		if(sueno <= 40 && sueno > 30 && suenoAnterior > 40){
 			efectos.GetComponent<Animation>().Play(AnimacionSueño[1]);
 			player.GetComponent<controlador>().velocidadCaminar = player.GetComponent<controlador>().velocidadCaminar - 25000;
 			cabeza.velocidad = 0.8F;
 			sueno = sueno - 1;
 		}
-		if(sueno == 30){
+		if(sueno <= 30 && sueno > 20 && suenoAnterior > 30){
 			efectos.GetComponent<Animation>().Play(AnimacionSueño[2]);
 			player.GetComponent<controlador>().velocidadCaminar = player.GetComponent<controlador>().velocidadCaminar - 25000;
 			cabeza.velocidad = 0.65F;
 			sueno = sueno - 1;
 		}
-		if(sueno == 20){
+		if(sueno <= 20 && suenoAnterior > 20){
 			efectos.GetComponent<Animation>().Play(AnimacionSueño[3]);
 			player.GetComponent<controlador>().velocidadCaminar = player.GetComponent<controlador>().velocidadCaminar - 25000;
 			cabeza.velocidad = 0.5F;
@@ -75,6 +76,7 @@ public class jugador : MonoBehaviour {
 		if(sueno >= 50){
 			efectos.GetComponent<Animation>().Play(AnimacionSueño[4]);
 		}
+		suenoAnterior = sueno;
 	
 	}
 

@@ -15,9 +15,9 @@ public class recogerMunicion : MonoBehaviour
 
 	void Update () 
 	{
-		if(Input.GetKeyDown(botonRecoger) && dentro) 
+		if(Input.GetKeyDown(botonRecoger) && dentro && Objeto.active) 
 		{
-			armaAñadir.GetComponent<Disparo>().cantidadCartuchos ++;
+			armaAñadir.GetComponent<Disparo>().cantidadCartuchos += cantidadCartuchosAñadir;
 			Objeto.SetActive(false);
 			Recogido();
 		}

@@ -26,6 +26,10 @@ public class JugadorTests : Escena
 		Assert.Equal(("9", "18", "87"), Hud);
 		Correr(2.1f);
 		Assert.Equal(("8", "16", "84"), Hud);
+		// bajando de 3 en 3 pasa de 52 a 49: el umbral de 50 frena igual
+		j.sueno = 52;
+		Correr(2.2f);
+		Assert.Equal(75000, j.GetComponent<controlador>().velocidadCaminar);
 	}
 
 	[Theory]
@@ -82,6 +86,11 @@ public class EnemigoTests : Escena
 		float ultimo = 0;
 		for (int i = 0; i < 600; i++)
 		{
+			if (i % 10 == 5) // sale y vuelve a entrar con un ataque pendiente: sigue uno a la vez
+			{
+				Mensaje("OnTriggerExit");
+				Mensaje("OnTriggerEnter");
+			}
 			Mensaje("OnTriggerStay");
 			Host.Frame(0.1f);
 			if (vida.cantidadVida == antes)

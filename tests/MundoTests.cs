@@ -120,8 +120,9 @@ public class MundoTests : Escena
 		var caja = Caja();
 		caja.gameObject.SendMessage("OnTriggerEnter", Con<Collider>("jugador"));
 		Pulsar(KeyCode.E);
+		Pulsar(KeyCode.E); // ya recogida: no suma otra vez
 		Assert.Equal(1, caja.armaAñadir.GetComponent<Disparo>().cantidadCartuchos);
-		Correr(1.8f);
+		Correr(1.7f);
 		Assert.False(caja.Objeto.active);
 		Correr(0.3f);
 		Assert.True(caja.Objeto.active);
