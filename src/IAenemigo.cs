@@ -31,7 +31,7 @@ public class IAenemigo : MonoBehaviour {
 	/// Both lookups need an object tagged Player to exist when this starts, or they throw.
 	/// </summary>
 	void Start () {
-		playerBruh = GameObject.FindGameObjectWithTag("Player") as GameObject;
+		playerBruh = GameObject.FindGameObjectWithTag("Player");
 		Jugador = GameObject.FindGameObjectWithTag ("Player").transform;
 		navComponent = gameObject.GetComponent<NavMeshAgent>(); 
 	}
